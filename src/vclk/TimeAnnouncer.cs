@@ -6,8 +6,9 @@ namespace vclk
     {
         static void Main(string[] args)
         {
-            int hour = DateTime.Now.TimeOfDay.Hours;
-            int min = DateTime.Now.TimeOfDay.Minutes;
+            DateTime now = DateTime.Now;
+            int hour = now.TimeOfDay.Hours;
+            int min = now.TimeOfDay.Minutes;
 
             int t;
 
